@@ -1,5 +1,6 @@
 using Cysharp.Threading.Tasks;
-using GameFramework.Runtime;
+using Torritia.GameFramework;
+using Torritia.GameScripts.Preload;
 using UnityEngine;
 using YooAsset;
 

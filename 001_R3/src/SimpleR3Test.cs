@@ -13,7 +13,7 @@ public class SimpleR3Test : MonoBehaviour
     void Start()
     {
         // Both bindings are tied to this object, so they are disposed when it is destroyed.
-        scrollbar.BindToScrollbar(value).AddTo(this);
-        inputField.BindToInputField(value).AddTo(this);
+        value.BindToScrollbar(scrollbar).AddTo(this);
+        value.BindToInputField(inputField).AddTo(this);
     }
 }

@@ -33,8 +33,9 @@ demo = canvas.Medium.GetChild(1).gameObject.GetComponent<SimpleR3Test>();
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    var arg = line.Contains(' ') ? line[(line.IndexOf(' ') + 1)..] : "";
-    switch (line.Split(' ')[0])
+    var words = line.Split(' ', 2);
+    var arg = words.Length > 1 ? words[1] : "";
+    switch (words[0])
     {
         case "scroll": demo.scrollbar.value = float.Parse(arg); break;
         case "type": demo.inputField.text = arg; break;
